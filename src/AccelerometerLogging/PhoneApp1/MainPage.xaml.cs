@@ -36,7 +36,7 @@ namespace PhoneAppSensorsLogging
             // If the file doesn't exist, create it.
             if (!storage.FileExists(fileName))
             {
-                storage.CreateFile(fileName).Flush();
+                storage.CreateFile(fileName).Close();
             }
 
             // Create a new instance of the Accelerometer class.
